@@ -87,6 +87,9 @@ public class TouchDisp : MonoBehaviour {
 			//cache position of mouse
 			Vector3 mousePos = Input.mousePosition;
 
+			//a press away from the left edge starts no swipe
+			leftSwipeStart = false;
+
 			//if the mouse's x position is less than 50..
 			if(mousePos.x < 50){
 				//set variable leftSwipeStart to true

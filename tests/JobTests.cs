@@ -61,6 +61,9 @@ public class JobTests {
 	public void SwipeStartingAwayFromTheEdgeLeavesTheSidebar () {
 		Play("down 50 960", "move 300 960");
 		Assert.Null(scene.sidebar.playing);
+		// a tap at the edge does not arm a later swipe from mid-screen
+		Play("up 300 960", "down 10 960", "up 10 960", "down 500 960", "move 700 960");
+		Assert.Null(scene.sidebar.playing);
 	}
 
 	[Fact]
