@@ -8,7 +8,7 @@ public class TouchDisp : MonoBehaviour {
 	//booleans to tell if the swipe is drag event or touch
 	private bool leftSwipeStart;
 	/// <summary>
-	/// Never read or written in the shown code.
+	/// Never read or written.
 	/// </summary>
 	private bool rightSwipeStart;
 
